@@ -1,0 +1,136 @@
+using System;
+using System.Linq;
+
+using Lib.study;
+using Lib.study.recs;
+using Lib.model;
+using CsApp.Ext.Faq.Fb2;
+using System.Threading.Tasks;
+
+namespace Player.model
+{
+public class Run
+{
+	Settings st;
+	Lib.study.Study study { get { return model.study; } }
+	public bool running { get; private set; }
+	Model model;
+	public Player.types.IPopup popup;
+	public FileType type_play;
+	
+	public Run(Model model)
+	{
+		this.model = model;
+		st = model.settings;
+		this.running = false;
+	}
+
+	#region Task Run
+	/// <summary>
+	/// Acts as a toggle: stops playback if it is running, otherwise starts it.
+	/// </summary>
+	public async Task run()
+	{
+		if (this.running) this.stop();
+		else
+		{
+			await this.start();
+		}
+	}
+	
+	public async Task start()
+	{
+		this.running = true;
+		this.model.events.IPowerOn();
+		await this.cycle();
+	}
+
+	public async Task cycle()
+	{
+		while (true)
+		{
+			// Each char of MODE_ORDER picks a file type, and they play in that order; chars not in
+			// char_file throw.
+			var arr_order = st.MODE_ORDER.ToCharArray();
+			var rec = model.recsGlobal.RandomRec();
+			if (rec == null)
+			{
+				// With no checked records, playback stops instead of looping on nothing.
+				this.stop();
+				return;
+			}
+			if (st.MODE_PRE_SOUND)
+			{
+				model.player.PlaySync();
+			}
+
+			for(int II=0; II<st.MODE_REPEAT; II++)
+			{
+				if (st.MODE_POPUP)
+				{
+					popup.ISetShown(true);	
+					this.popup.ISetText(rec, "");
+				}
+				foreach (var x in arr_order)
+				{
+					var type = Files.char_file[x];
+					if (study.files.dic_sound_keys.Contains(type))
+					{
+						type_play = type;
+						rec.Play(type_play);
+						int len = rec.mark[type_play].Len;
+						// The mark length is taken to be in units of 100 ms.
+						len = (int)(len * 100);
+						await Task.Delay(len);
+						// The running flag is checked after every await so that stop takes effect
+						// at the next delay.
+						if (!this.running) return;
+						await Task.Delay(1000);
+						if (!this.running) return;
+					}
+				}
+				// The popup can hold the cycle here; resume is what continues it afterwards.
+				if (!popup.IMayContinueCycle()) return;
+				await Task.Delay(1000 * st.MODE_PAUSE_BEFORE_HIDE);
+				if (!this.running) return;
+				if (st.MODE_POPUP)
+				{
+					this.popup.ISetShown(false);
+				}
+				if (!this.running) return;
+				await Task.Delay(1000 * st.MODE_PAUSE);
+				if (!this.running) return;
+			}
+		}
+	}
+
+	public async Task resume()
+	{
+		if (st.MODE_POPUP)
+		{
+			this.popup.ISetShown(false);
+		}
+		if (!this.running) return;
+		await Task.Delay(1000 * st.MODE_PAUSE);
+		if (!this.running) return;
+		await cycle();
+	}
+
+	public void stop()
+	{
+		this.running = false;
+		if (this.study.media.IsPlay(type_play))
+		{
+			this.study.media.Stop(type_play);
+		}
+		if (st.MODE_POPUP)
+		{
+			this.popup.ISetShown(false);
+		}
+		this.model.events.IPowerOff();
+	}
+#endregion
+
+}
+
+}
