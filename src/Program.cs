@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CsApp.view;
 using Player.Properties;
 using Player.view;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using Lib.study;
 using Lib.study.recs;
 using Lib.model;
-using CsApp.Ext.Faq.Fb2;
 using System.Threading.Tasks;
 
 namespace Player.model

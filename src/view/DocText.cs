@@ -5,7 +5,6 @@ using System.Net;
 using System.Windows.Forms;
 using Lib.study;
 using Lib.study.recs;
-using Player.Winform.view;
 using Player.model;
 using Player.types;
 using System.Runtime.InteropServices;

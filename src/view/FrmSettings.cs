@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using Lib.processes;
 using Player.model;
 using Player.types;
 using Player.model.db;
-using Player.model.mz;
-using Player.model.other;
-using Player.source;
 
 using Csgl;
 using Csgl.Ext;

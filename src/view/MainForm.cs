@@ -2,11 +2,9 @@ namespace Player.view
 {
     using System;
     using System.Collections.Generic;
-    using Lib;
     using System.Windows.Forms;
     using Lib.study.recs;
     using System.Threading;
-    using Player.model.run;
 
     public partial class MainForm : CsApp.view.MainForm, Player.types.IEvents
     {
@@ -42,9 +40,9 @@ namespace Player.view
         {
             InitializeComponent();
 
-            // Index -1 moves the toolbar to the end of the z-order, so it docks first and stays on
+            // The last index moves the toolbar to the end of the z-order, so it docks first and stays on
             // top of the dock panels.
-            Controls.SetChildIndex(toolStrip1, -1); // показать вверху
+            Controls.SetChildIndex(toolStrip1, Controls.Count - 1); // показать вверху
 
             if (!DesignMode)
             {
@@ -124,6 +122,12 @@ namespace Player.view
 
             var docText = new Player.view.DocText();
             PreAddPanel(docText);
+        }
+
+        protected override void PanelAdded(CsApp.view.DockBase p)
+        {
+            // A panel opened from the View menu fills like the default panels did.
+            if (model.opened) ((DockContentBase)p).IStudiesOpened();
         }
 
         public override System.Type FindType(string name)

@@ -5,11 +5,9 @@ using System.Drawing;
 using Lib.study;
 
 using Csgl.Ext;
-using Lib.study.items;
 using Lib.study.recs;
 
 using AxWMPLib;
-using WMPLib;
 
 namespace Player.view
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Data.Entity;
-using Lib.sync;
 using CsApp.view;
 using Lib.model;
 using Newtonsoft.Json.Linq;
@@ -8,12 +7,10 @@ using CsApp.model;
 
 using Player.model.db;
 using CsApp.model.db;
-using CsApp.view.progress;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text;
-using CsApp.view.db;
 using Csgl.Ext;
 using System.Data.SQLite;
 

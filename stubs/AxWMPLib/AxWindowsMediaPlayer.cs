@@ -1,0 +1,15 @@
+// Device stand-in for the Windows Media Player control: a plain control.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace AxWMPLib
+{
+    public class AxWindowsMediaPlayer : Csgl.Player.WmpBase, ISupportInitialize
+    {
+        public string uiMode { get; set; }
+        public AxHost.State OcxState { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
