@@ -1,0 +1,44 @@
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Player.view;
+using Xunit;
+
+namespace Player.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartsWithFourPanels_ViewMenuTogglesPanel_ExitEndsIt()
+        {
+            Env.NewDb();
+            MainForm.mainform = null;
+            var main = new Thread(() => typeof(Player.Const).Assembly.EntryPoint.Invoke(null, null));
+            main.SetApartmentState(ApartmentState.STA);
+            main.Start();
+            Assert.True(Env.Pump(() => MainForm.mainform != null && MainForm.mainform.IsHandleCreated && MainForm.mainform.Visible));
+            var form = MainForm.mainform;
+
+            form.Invoke((MethodInvoker)(() =>
+            {
+                var panels = MainForm.events.list.OfType<DockContentBase>().ToList();
+                Assert.Same(form, MainForm.events.list[0]);
+                Assert.Equal(new[] { typeof(PnlPhrase), typeof(PnlVideo), typeof(PnlPlayer), typeof(DocText) }, panels.Select(p => p.GetType()).ToArray());
+                Assert.Equal(new[] { DockStyle.Bottom, DockStyle.Right, DockStyle.Left, DockStyle.Fill }, panels.Select(p => p.Dock).ToArray());
+                Assert.Null(Application.OpenForms.OfType<CsApp.view.SplashScreen>().FirstOrDefault());
+
+                var mi = Env.Field<ToolStripMenuItem>(form, "smiPnlQuickAbcV1");
+                mi.PerformClick();
+                Assert.NotNull(MainForm.events.ContainForm(typeof(PnlQuickAbcV1)));
+                Assert.True(mi.Checked);
+                mi.PerformClick();
+                Assert.Null(MainForm.events.ContainForm(typeof(PnlQuickAbcV1)));
+                Assert.False(mi.Checked);
+
+                form.Exit();
+                Assert.True(CsApp.view.MainForm.closing);
+            }));
+            Assert.True(main.Join(10000));
+        }
+    }
+}
