@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Player.Tests
 {
+    [Trait("db", "true")]
     public class StartTests
     {
         [Fact]
@@ -34,6 +35,11 @@ namespace Player.Tests
                 mi.PerformClick();
                 Assert.Null(MainForm.events.ContainForm(typeof(PnlQuickAbcV1)));
                 Assert.False(mi.Checked);
+
+                form.IHotKey(2);
+                Assert.False(form.Visible);
+                form.IHotKey(2);
+                Assert.True(form.Visible);
 
                 form.Exit();
                 Assert.True(CsApp.view.MainForm.closing);
