@@ -154,7 +154,8 @@ public class Model : Lib.model.Model
 		studies.Values
 			.ToList()
 			.ForEach(study => {
-				// Properties are saved before each study is closed.
+				// Properties are saved before each study is closed, the selections as their strings.
+				StydyProps[study].ToBase();
 				StydyProps[study].SaveChanges();
 				study.Close();
 			});

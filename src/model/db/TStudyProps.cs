@@ -52,8 +52,8 @@ namespace Player.model.db
             {
                 this.f_cnt = study.recs.list.Count;
                 Enumerable.Range(1, this.f_cnt).ToList().ForEach(x => chosen.sel.Add(x));
-                // Selections must be copied into the string columns before saving, or the new
-                // values are lost.
+                // Selections must be copied into the string columns before each save (here and in
+                // Model.CloseStudy), or the new values are lost.
                 this.ToBase();
                 this.SaveChanges();
             }
@@ -65,7 +65,7 @@ namespace Player.model.db
             this.slow.FromBase(f_slow);
         }
 
-        private void ToBase()
+        public void ToBase()
         {
             this.f_chosen = this.chosen.ToBase();
             this.f_slow = this.slow.ToBase();
