@@ -44,15 +44,15 @@ namespace Player.view
             // top of the dock panels.
             Controls.SetChildIndex(toolStrip1, Controls.Count - 1); // показать вверху
 
+            // Read before Init, which may open courses and set their name as the text, so the
+            // title keeps the designer text plus the version; IStudiesClosed restores this value.
+            title = this.Text + " " + Application.ProductVersion;
+            this.Text = title;
+
             if (!DesignMode)
             {
                 Init();
             }
-
-            // Read after Init, so the title keeps the designer text plus the version;
-            // IStudiesClosed restores this value.
-            title = this.Text + " " + Application.ProductVersion;
-            this.Text = title;
         }
 
         public override void Init()
