@@ -317,7 +317,7 @@ function ext_set_active_tr(num){
 		{
 			if (rec != null)
 			{
-				wb.Document.InvokeScript("ext_set_active_tr", new object[]{model.recsGlobal.GetGID(rec)});
+				wb.Document?.InvokeScript("ext_set_active_tr", new object[]{model.recsGlobal.GetGID(rec)});
 			}
 		}
 		
@@ -374,7 +374,7 @@ function ext_set_active_tr(num){
 		
 		public override void IRecChecked(Rec rec, bool selected)
 		{
-			wb.Document.InvokeScript("ext_set_checked", new object[]{model.recsGlobal.GetGID(rec), selected});
+			wb.Document?.InvokeScript("ext_set_checked", new object[]{model.recsGlobal.GetGID(rec), selected});
 		}
 		
 		public void SelInstantWords()
@@ -399,7 +399,7 @@ function ext_set_active_tr(num){
 			                     {
 			                     	if ( model.recsGlobal.Checked(model.recsGlobal.GetRec(gid)) )
 			                     	{
-			                     		wb.Document.InvokeScript("ext_set_checked", new object[]{gid, true});
+			                     		wb.Document?.InvokeScript("ext_set_checked", new object[]{gid, true});
 			                     	}
 			                     });
 		}
