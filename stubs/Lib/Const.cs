@@ -1,4 +1,5 @@
-// Stand-in for the maker's Lib.Const: the site's address comes from the program's App.config.
+// Stand-in for the maker's Lib.Const: the site's address comes from the program's App.config
+// (appSettings UrlSite), read from the file on each use.
 using System.Configuration;
 
 namespace Lib
@@ -7,7 +8,7 @@ namespace Lib
     {
         public static string UrlSite
         {
-            get { return ConfigurationManager.AppSettings["UrlSite"] ?? "http://localhost:8765/"; }
+            get { return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["UrlSite"]?.Value; }
         }
     }
 }
