@@ -15,7 +15,7 @@ namespace Player.Tests
 {
     /// <summary>
     /// The site stand-in started on a free local port; UrlSite in this test assembly's own config
-    /// points at it while the tests run.
+    /// (Player.Tests.dll.config, which Lib.Const reads under the runner) points at it.
     /// </summary>
     public class SiteFixture : IDisposable
     {
@@ -30,20 +30,14 @@ namespace Player.Tests
             File.Delete(Path.Combine(Env.AppDir, "site.json"));
             site = Process.Start(new ProcessStartInfo("mono", "Site.exe " + port) { WorkingDirectory = Env.AppDir, UseShellExecute = false, RedirectStandardOutput = true });
             site.StandardOutput.ReadLine();
-            SetUrlSite("http://localhost:" + port + "/");
-        }
-
-        static void SetUrlSite(string url)
-        {
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings.Remove("UrlSite");
-            if (url != null) config.AppSettings.Settings.Add("UrlSite", url);
+            config.AppSettings.Settings.Add("UrlSite", "http://localhost:" + port + "/");
             config.Save();
         }
 
         public void Dispose()
         {
-            SetUrlSite(null);
             site.Kill();
         }
     }
