@@ -1,4 +1,5 @@
-// Device stand-in for the Windows Media Player control: a plain control.
+// Device stand-in for the Windows Media Player control: a plain control that shows which file
+// and piece play in it (see Csgl.Player.WmpBase).
 using System.ComponentModel;
 using System.Windows.Forms;
 
