@@ -76,13 +76,7 @@ namespace Player.view
         {
             this.rec = rec;
             this.abc = abc;
-            var lines = new List<string>();
-            if (st.MODE_TEXT_ENG) lines.Add(rec.text.Eng);
-            if (st.MODE_TEXT_RUS) lines.Add(rec.text.Rus);
-            if (st.MODE_TEXT_ABC) lines.Add(abc != "" ? abc : model.abc.TranslatePlayer(rec.text, true));
-            lblText.Font = model.frmStyles.GetFont(1);
-            lblText.Text = string.Join("\r\n", lines);
-            Relayout();
+            ShowText(rec, abc);
         }
 
         /// <summary>
@@ -91,14 +85,19 @@ namespace Player.view
         /// </summary>
         public void ISetText()
         {
-            if (demo || rec == null)
-            {
-                var sample = new Rec(null, 0, "How are you today?", "Как ты сегодня?", "");
-                var keep = rec;
-                ISetText(sample, "");
-                rec = keep;
-            }
-            else ISetText(rec, abc);
+            if (demo || rec == null) ShowText(new Rec(null, 0, "How are you today?", "Как ты сегодня?", ""), "");
+            else ShowText(rec, abc);
+        }
+
+        void ShowText(Rec rec, string abc)
+        {
+            var lines = new List<string>();
+            if (st.MODE_TEXT_ENG) lines.Add(rec.text.Eng);
+            if (st.MODE_TEXT_RUS) lines.Add(rec.text.Rus);
+            if (st.MODE_TEXT_ABC) lines.Add(abc != "" ? abc : model.abc.TranslatePlayer(rec.text, true));
+            lblText.Font = model.frmStyles.GetFont(1);
+            lblText.Text = string.Join("\r\n", lines);
+            Relayout();
         }
 
         /// <summary>
