@@ -34,8 +34,6 @@ namespace Player.Tests
             File.WriteAllLines(Path.Combine(course, "study.txt"), new[] { "name=T", "issn=T-1", "video=v.avi" }.Concat(phrases));
             Env.NewDb();
             form = new MainForm();
-            // The text panel's browser has no engine here (its record-checked handler throws).
-            Env.Field<ToolStripMenuItem>(form, "smiDocText").PerformClick();
             var st = model.settings;
             st.DIR = dir;
             st.STUDY = "T";
