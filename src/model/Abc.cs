@@ -67,7 +67,7 @@ public class Abc : Lib.model.Abc
 				study.ParseFWords((hda_word_fword));
 				});
 		SplashScreen.Progress1("Загрузка своего словаря, загрузка", true);
-		hda_word_fword.Keys
+		hda_word_fword.Values.Distinct()
 			.ToList()
 			.ForEach(
 				fword => {

@@ -81,7 +81,7 @@ namespace Lib.model
         {
             var v = row[name];
             if (v == null || v.Type == JTokenType.Null) return null;
-            if (v.Type == JTokenType.Date) return ((System.DateTime)v).ToString(BaseVar.DATE_FORMAT);
+            if (v.Type == JTokenType.Date) return ((System.DateTime)v).ToString(BaseVar.DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
             return (string)v;
         }
     }
