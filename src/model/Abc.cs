@@ -186,6 +186,7 @@ public class Abc : Lib.model.Abc
 		// new status.
 		hdf_fword_info[fword].status = status;
 		Player.model.db.CMyAbc.Add(model.userDb.MyAbc, fword, status);
+		model.userDb.SaveChanges();
 		model.events.IFWordStatus(fword, null);
 	}
 

@@ -67,7 +67,10 @@ namespace CsApp.view
             p.TopLevel = false;
             p.FormBorderStyle = FormBorderStyle.None;
             p.Dock = style;
-            if (style == DockStyle.Left || style == DockStyle.Right) p.Width = Math.Min(p.Width, ClientSize.Width / 3);
+            // A side panel takes at most half of what the filling panel has left, so that one
+            // never shrinks to nothing (a toolbar of no width makes Mono's layout recurse).
+            var fill = Controls.OfType<DockBase>().FirstOrDefault(x => x.Dock == DockStyle.Fill);
+            if (style == DockStyle.Left || style == DockStyle.Right) p.Width = Math.Min(p.Width, fill == null ? ClientSize.Width / 3 : fill.Width / 2);
             Controls.Add(p);
             // Docking goes from the last child to the first: the panel that fills goes first.
             Controls.SetChildIndex(p, 0);
