@@ -67,7 +67,7 @@ public class Abc : Lib.model.Abc
 				study.ParseFWords((hda_word_fword));
 				});
 		SplashScreen.Progress1("Загрузка своего словаря, загрузка", true);
-		hda_word_fword.Keys
+		hda_word_fword.Values.Distinct()
 			.ToList()
 			.ForEach(
 				fword => {
@@ -186,6 +186,7 @@ public class Abc : Lib.model.Abc
 		// new status.
 		hdf_fword_info[fword].status = status;
 		Player.model.db.CMyAbc.Add(model.userDb.MyAbc, fword, status);
+		model.userDb.SaveChanges();
 		model.events.IFWordStatus(fword, null);
 	}
 
