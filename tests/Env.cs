@@ -15,6 +15,16 @@ namespace Player.Tests
     /// </summary>
     public static class Env
     {
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every await's continuation to one
+        /// control, made on the thread that first touches the type: that must be the test thread,
+        /// not a program thread that ends.
+        /// </summary>
+        static Env()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+        }
+
         public static readonly string AppDir = Path.GetDirectoryName(typeof(Player.Const).Assembly.Location);
 
         public static string DbFile

@@ -81,6 +81,8 @@ namespace Player.Tests
                 return shown.Count == 2;
             }));
             Assert.Equal(new[] { "v.avi rus.wav: 0 + 3", "v.avi eng.wav: 0 + 2" }, shown);
+            // The panels hear of the phrase that plays.
+            Assert.Same(model.recsGlobal.GetRec(1), MainForm.events.rec);
 
             power.PerformClick();
             Assert.False(model.run.running);
@@ -137,14 +139,14 @@ namespace Player.Tests
             Assert.True(Env.Pump(() => !media.IsPlay(FileType.TEXT)));
 
             popup.IHookMove(b.Right + 50, b.Bottom + 50);
-            Assert.True(Env.Pump(() => media.IsPlay(FileType.TEXT), 1500));
+            Assert.True(Env.Pump(() => media.IsPlay(FileType.TEXT)));
 
             // Hotkey 7 holds the cycle after the phrase, and again goes on.
             form.IHotKey(7);
             Env.Pump(() => false, 1500);
             Assert.False(Env.Pump(() => media.IsPlay(FileType.TEXT), 1500));
             form.IHotKey(7);
-            Assert.True(Env.Pump(() => media.IsPlay(FileType.TEXT), 1500));
+            Assert.True(Env.Pump(() => media.IsPlay(FileType.TEXT)));
         }
     }
 }

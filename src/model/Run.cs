@@ -77,6 +77,7 @@ public class Run
 					{
 						type_play = type;
 						rec.Play(type_play);
+						model.events.IRecPlayed(rec);
 						int len = rec.mark[type_play].Len;
 						// The mark length is taken to be in units of 100 ms.
 						len = (int)(len * 100);
