@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using Player.view;
 using Xunit;
@@ -38,27 +36,15 @@ namespace Player.Tests
         }
 
         /// <summary>
-        /// One start of the program: the main form shown on its own thread (Exit ends that thread's
-        /// message loops), act, then Exit.
+        /// One start of the program: act, then Exit.
         /// </summary>
         void Start(Action<Player.model.Model> act)
         {
-            Exception err = null;
-            var t = new Thread(() =>
+            Env.RunProgram(f =>
             {
-                try
-                {
-                    form = new MainForm();
-                    form.Show();
-                    try { act(MainForm.model); }
-                    finally { form.Exit(); }
-                }
-                catch (Exception e) { err = e; }
+                form = f;
+                act(MainForm.model);
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (err != null) ExceptionDispatchInfo.Capture(err).Throw();
         }
 
         /// <summary>

@@ -59,11 +59,7 @@ namespace Player.Tests
 
         public void Dispose()
         {
-            if (form != null)
-            {
-                model.Close();
-                form.Dispose();
-            }
+            if (form != null) Env.Close(form);
             Directory.Delete(dir, true);
         }
 

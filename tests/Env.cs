@@ -57,6 +57,40 @@ namespace Player.Tests
             return true;
         }
 
+        /// <summary>
+        /// Starts the program as its Main does, on a thread of its own (Exit ends that thread's
+        /// message loops), runs body on it, then exits unless body did.
+        /// </summary>
+        public static void RunProgram(Action<Player.view.MainForm> body)
+        {
+            Player.view.MainForm.mainform = null;
+            var main = new Thread(() => typeof(Player.Const).Assembly.EntryPoint.Invoke(null, null));
+            main.SetApartmentState(ApartmentState.STA);
+            main.Start();
+            Assert.True(Pump(() => Player.view.MainForm.mainform != null && Player.view.MainForm.mainform.IsHandleCreated && Player.view.MainForm.mainform.Visible));
+            var form = Player.view.MainForm.mainform;
+            try
+            {
+                form.Invoke((MethodInvoker)(() => body(form)));
+            }
+            finally
+            {
+                if (!CsApp.view.MainForm.closing) form.Invoke((MethodInvoker)(() => form.Exit()));
+                Assert.True(main.Join(10000));
+            }
+        }
+
+        /// <summary>
+        /// Ends a main form made on the test thread. Not Exit: under Mono, Application.Exit ends
+        /// the modal loops that come later on this thread.
+        /// </summary>
+        public static void Close(Player.view.MainForm form)
+        {
+            Player.view.MainForm.model.Close();
+            ((Form)form.popup).Dispose();
+            form.Dispose();
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(o);

@@ -45,8 +45,7 @@ namespace Player.Tests
         public void Dispose()
         {
             if (model.run.running) model.run.stop();
-            form.Exit();
-            form.Dispose();
+            Env.Close(form);
         }
 
         string PopupText()

@@ -25,8 +25,7 @@ namespace Player.Tests
 
         public void Dispose()
         {
-            MainForm.model.Close();
-            form.Dispose();
+            Env.Close(form);
         }
 
         static void Call(object o, string name, params object[] args)

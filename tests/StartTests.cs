@@ -13,14 +13,7 @@ namespace Player.Tests
         public void StartsWithFourPanels_ViewMenuTogglesPanel_ExitEndsIt()
         {
             Env.NewDb();
-            MainForm.mainform = null;
-            var main = new Thread(() => typeof(Player.Const).Assembly.EntryPoint.Invoke(null, null));
-            main.SetApartmentState(ApartmentState.STA);
-            main.Start();
-            Assert.True(Env.Pump(() => MainForm.mainform != null && MainForm.mainform.IsHandleCreated && MainForm.mainform.Visible));
-            var form = MainForm.mainform;
-
-            form.Invoke((MethodInvoker)(() =>
+            Env.RunProgram(form =>
             {
                 var panels = MainForm.events.list.OfType<DockContentBase>().ToList();
                 Assert.Same(form, MainForm.events.list[0]);
@@ -43,8 +36,7 @@ namespace Player.Tests
 
                 form.Exit();
                 Assert.True(CsApp.view.MainForm.closing);
-            }));
-            Assert.True(main.Join(10000));
+            });
         }
     }
 }

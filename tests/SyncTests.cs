@@ -71,28 +71,14 @@ namespace Player.Tests
         /// </summary>
         static void InSettings(Action<FrmSettings> act)
         {
-            MainForm.mainform = null;
-            var main = new Thread(() => typeof(Player.Const).Assembly.EntryPoint.Invoke(null, null));
-            main.SetApartmentState(ApartmentState.STA);
-            main.Start();
-            Assert.True(Env.Pump(() => MainForm.mainform != null && MainForm.mainform.IsHandleCreated && MainForm.mainform.Visible));
-            var form = MainForm.mainform;
-            form.Invoke((MethodInvoker)(() =>
+            Env.RunProgram(form =>
             {
-                try
-                {
-                    Env.Field<ToolStripMenuItem>(form, "smiSettings").PerformClick();
-                    var frm = Application.OpenForms.OfType<FrmSettings>().Single();
-                    Env.Field<TabControl>(frm, "tabControl1").SelectedTab = Env.Field<TabPage>(frm, "tabPage2");
-                    act(frm);
-                    frm.Close();
-                }
-                finally
-                {
-                    form.Exit();
-                }
-            }));
-            Assert.True(main.Join(10000));
+                Env.Field<ToolStripMenuItem>(form, "smiSettings").PerformClick();
+                var frm = Application.OpenForms.OfType<FrmSettings>().Single();
+                Env.Field<TabControl>(frm, "tabControl1").SelectedTab = Env.Field<TabPage>(frm, "tabPage2");
+                act(frm);
+                frm.Close();
+            });
         }
 
         static void Sync(FrmSettings frm, string login, string pass)

@@ -13,8 +13,8 @@ namespace Player.Tests
     public class WordsTests
     {
         /// <summary>
-        /// Runs the program with the sample course chosen, does body on its thread, then exits it
-        /// from the menu as the user does.
+        /// Runs the program (with the sample course chosen on a new database), does body on its
+        /// thread, then exits it.
         /// </summary>
         static void Run(System.Action<MainForm> body, bool newDb = false)
         {
@@ -27,21 +27,7 @@ namespace Player.Tests
                 st.STUDY = "Sample";
                 db.Dispose();
             }
-            MainForm.mainform = null;
-            var main = new Thread(() => typeof(Const).Assembly.EntryPoint.Invoke(null, null));
-            main.SetApartmentState(ApartmentState.STA);
-            main.Start();
-            Assert.True(Env.Pump(() => MainForm.mainform != null && MainForm.mainform.IsHandleCreated && MainForm.mainform.Visible));
-            var form = MainForm.mainform;
-            try
-            {
-                form.Invoke((MethodInvoker)(() => body(form)));
-            }
-            finally
-            {
-                form.Invoke((MethodInvoker)(() => Env.Field<ToolStripMenuItem>(form, "smiExit").PerformClick()));
-                Assert.True(main.Join(10000));
-            }
+            Env.RunProgram(body);
         }
 
         static T Panel<T>(MainForm form, string menu) where T : DockContentBase
