@@ -1,6 +1,7 @@
 // Stand-in for the maker's CsApp.model.db.BaseVar: one settings value as text, typed on read.
 using System;
 using System.Globalization;
+using Csgl.Ext;
 
 namespace CsApp.model.db
 {
@@ -26,7 +27,7 @@ namespace CsApp.model.db
         {
             string text;
             if (v is DateTime) text = ((DateTime)v).ToString(DATE_FORMAT, CultureInfo.InvariantCulture);
-            else if (v is bool) text = (bool)v ? "true" : "false";
+            else if (v is bool) text = ((bool)v).ToMStr();
             else text = Convert.ToString(v, CultureInfo.InvariantCulture);
             settings.SimpleSet(key, text);
         }

@@ -60,21 +60,21 @@ namespace CsApp.view
         /// </summary>
         public void PreAddPanel(DockBase p)
         {
+            var fill = Controls.OfType<DockBase>().FirstOrDefault(x => x.Dock == DockStyle.Fill);
             var a = p.DockAreas & ~DockAreas.Float;
             var style = a == DockAreas.DockBottom ? DockStyle.Bottom : a == DockAreas.DockLeft ? DockStyle.Left
                 : a == DockAreas.DockRight ? DockStyle.Right : a == DockAreas.DockTop ? DockStyle.Top
-                : events_base.list.OfType<DockBase>().Any(x => x.Dock == DockStyle.Fill) ? DockStyle.Right : DockStyle.Fill;
+                : fill != null ? DockStyle.Right : DockStyle.Fill;
             p.TopLevel = false;
             p.FormBorderStyle = FormBorderStyle.None;
             p.Dock = style;
             // A side panel takes at most half of what the filling panel has left, so that one
             // never shrinks to nothing (a toolbar of no width makes Mono's layout recurse).
-            var fill = Controls.OfType<DockBase>().FirstOrDefault(x => x.Dock == DockStyle.Fill);
             if (style == DockStyle.Left || style == DockStyle.Right) p.Width = Math.Min(p.Width, fill == null ? ClientSize.Width / 3 : fill.Width / 2);
             Controls.Add(p);
             // Docking goes from the last child to the first: the panel that fills goes first.
             Controls.SetChildIndex(p, 0);
-            Controls.OfType<DockBase>().Where(x => x.Dock == DockStyle.Fill).ToList().ForEach(x => Controls.SetChildIndex(x, 0));
+            if (fill != null) Controls.SetChildIndex(fill, 0);
             events_base.list.Add(p);
             p.Show();
             UpdateMenu();
