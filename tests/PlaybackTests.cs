@@ -89,6 +89,14 @@ namespace Player.Tests
             Assert.Same(((PnlVideo)MainForm.events.ContainForm(typeof(PnlVideo))).wmp, model.study.media.video);
             // The stopped cycle plays nothing more.
             Assert.False(Env.Pump(() => model.study.media.IsPlay(FileType.TRANSLATE), 2500));
+
+            // Stopped and started again while the old cycle waits in a delay: one cycle plays, so
+            // the two kinds never sound at once.
+            power.PerformClick();
+            Assert.True(Env.Pump(() => model.study.media.IsPlay(FileType.TEXT)));
+            power.PerformClick();
+            power.PerformClick();
+            Assert.False(Env.Pump(() => model.study.media.IsPlay(FileType.TEXT) && model.study.media.IsPlay(FileType.TRANSLATE), 3000));
         }
 
         [Fact]

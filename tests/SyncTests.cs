@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Player.model.db;
@@ -23,16 +24,27 @@ namespace Player.Tests
 
         public SiteFixture()
         {
+            int port = FreePort();
+            File.Delete(Path.Combine(Env.AppDir, "site.json"));
+            site = Process.Start(new ProcessStartInfo("mono", "Site.exe " + port) { WorkingDirectory = Env.AppDir, UseShellExecute = false, RedirectStandardOutput = true });
+            site.StandardOutput.ReadLine();
+            SetUrlSite("http://localhost:" + port + "/");
+        }
+
+        public static int FreePort()
+        {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            File.Delete(Path.Combine(Env.AppDir, "site.json"));
-            site = Process.Start(new ProcessStartInfo("mono", "Site.exe " + port) { WorkingDirectory = Env.AppDir, UseShellExecute = false, RedirectStandardOutput = true });
-            site.StandardOutput.ReadLine();
+            return port;
+        }
+
+        public static void SetUrlSite(string url)
+        {
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings.Remove("UrlSite");
-            config.AppSettings.Settings.Add("UrlSite", "http://localhost:" + port + "/");
+            config.AppSettings.Settings.Add("UrlSite", url);
             config.Save();
         }
 
@@ -133,7 +145,7 @@ namespace Player.Tests
         }
 
         [Fact]
-        public void WrongPasswordOrEmptyLogin_ShowsError_KeepsListAndDate()
+        public void WrongPasswordEmptyLoginOrMalformedReply_ShowsError_KeepsListAndDate()
         {
             Env.NewDb();
             var m = Open("boris", "pw");
@@ -145,8 +157,21 @@ namespace Player.Tests
             {
                 var list = List(MainForm.model);
                 var date = Label(frm, "lblMyAbcUpdate");
-                foreach (var login in new[] { "boris", "" })
+                // A reply without data, from a site that answers once: the load fails after the
+                // old rows are deleted.
+                var site = Lib.Const.UrlSite;
+                var bad = new HttpListener();
+                bad.Prefixes.Add("http://localhost:" + SiteFixture.FreePort() + "/");
+                bad.Start();
+                bad.BeginGetContext(ar =>
                 {
+                    var ctx = bad.EndGetContext(ar);
+                    ctx.Response.OutputStream.Write(Encoding.UTF8.GetBytes("{'status':false}"), 0, 16);
+                    ctx.Response.Close();
+                }, null);
+                foreach (var login in new[] { "boris", "", "malformed" })
+                {
+                    if (login == "malformed") SiteFixture.SetUrlSite(bad.Prefixes.Single());
                     string shown = null;
                     var timer = new System.Windows.Forms.Timer { Interval = 50 };
                     timer.Tick += (s, e) =>
@@ -159,12 +184,14 @@ namespace Player.Tests
                     timer.Start();
                     Sync(frm, login, "other");
                     timer.Dispose();
-                    Assert.StartsWith("Error: System.Net.WebException", shown);
-                    Assert.Contains("(403)", shown);
+                    Assert.StartsWith(login == "malformed" ? "Error: System.NullReferenceException" : "Error: System.Net.WebException", shown);
+                    if (login != "malformed") Assert.Contains("(403)", shown);
                     Assert.Equal(list, List(MainForm.model));
                     Assert.Equal(date, Label(frm, "lblMyAbcUpdate"));
                     Assert.Equal("1 ( 1 / 0 )", Label(frm, "lblMyAbcCnt"));
                 }
+                SiteFixture.SetUrlSite(site);
+                bad.Close();
             });
         }
     }

@@ -251,24 +251,29 @@ public class Abc : Lib.model.Abc
 		SplashScreen.Progress1("Считывание словаря", true);
 		var jp = CMyAbc.GetMyAbc(Model.model.userDb.MyAbc);
 
-		var client = new WebClient();
-		model.SetProxy(client);
-		var auth = new NameValueCollection();
-		auth.Add("login", model.settings.LOGIN);
-		auth.Add("pass", model.settings.PASS);
-		auth.Add("data", jp);
+		byte[] resp;
+		using (var client = new WebClient())
+		{
+			model.SetProxy(client);
+			var auth = new NameValueCollection();
+			auth.Add("login", model.settings.LOGIN);
+			auth.Add("pass", model.settings.PASS);
+			auth.Add("data", jp);
 
-		// Send auth data
-		SplashScreen.Progress1("Отправление на сайт", true);
-		var resp = client.UploadValues(Const.UrlSiteApiSyncMyDic, "POST", auth);
+			// Send auth data
+			SplashScreen.Progress1("Отправление на сайт", true);
+			resp = client.UploadValues(Const.UrlSiteApiSyncMyDic, "POST", auth);
+		}
 
 		// Transfer data
-		var transaction = Model.model.userDb.Database.BeginTransaction();
-		// Delete and insert share the transaction, so if the insert throws before Commit, the old
-		// rows are not replaced.
-		CMyAbc.DeleteAll(model.userDb.MyAbc);
-		CMyAbc.InsertJsonData(model.userDb.MyAbc, resp);
-		transaction.Commit();
+		using (var transaction = Model.model.userDb.Database.BeginTransaction())
+		{
+			// Delete and insert share the transaction, so if the insert throws before Commit, the
+			// transaction is rolled back as it is disposed and the old rows stay.
+			CMyAbc.DeleteAll(model.userDb.MyAbc);
+			CMyAbc.InsertJsonData(model.userDb.MyAbc, resp);
+			transaction.Commit();
+		}
 	
 	}
 

@@ -13,6 +13,8 @@ public class Run
 	Settings st;
 	Lib.study.Study study { get { return model.study; } }
 	public bool running { get; private set; }
+	// Counts the stops, so that a cycle started before a stop ends even when playback runs again.
+	int stops;
 	Model model;
 	public Player.types.IPopup popup;
 	public FileType type_play;
@@ -46,6 +48,7 @@ public class Run
 
 	public async Task cycle()
 	{
+		int stop_no = this.stops;
 		while (true)
 		{
 			// Each char of MODE_ORDER picks a file type, and they play in that order; chars not in
@@ -82,43 +85,45 @@ public class Run
 						// The mark length is taken to be in units of 100 ms.
 						len = (int)(len * 100);
 						await Task.Delay(len);
-						// The running flag is checked after every await so that stop takes effect
-						// at the next delay.
-						if (!this.running) return;
+						// The running flag and the stop count are checked after every await so
+						// that stop takes effect at the next delay.
+						if (!this.running || stop_no != this.stops) return;
 						await Task.Delay(1000);
-						if (!this.running) return;
+						if (!this.running || stop_no != this.stops) return;
 					}
 				}
 				// The popup can hold the cycle here; resume is what continues it afterwards.
 				if (!popup.IMayContinueCycle()) return;
 				await Task.Delay(1000 * st.MODE_PAUSE_BEFORE_HIDE);
-				if (!this.running) return;
+				if (!this.running || stop_no != this.stops) return;
 				if (st.MODE_POPUP)
 				{
 					this.popup.ISetShown(false);
 				}
 				if (!this.running) return;
 				await Task.Delay(1000 * st.MODE_PAUSE);
-				if (!this.running) return;
+				if (!this.running || stop_no != this.stops) return;
 			}
 		}
 	}
 
 	public async Task resume()
 	{
+		int stop_no = this.stops;
 		if (st.MODE_POPUP)
 		{
 			this.popup.ISetShown(false);
 		}
 		if (!this.running) return;
 		await Task.Delay(1000 * st.MODE_PAUSE);
-		if (!this.running) return;
+		if (!this.running || stop_no != this.stops) return;
 		await cycle();
 	}
 
 	public void stop()
 	{
 		this.running = false;
+		this.stops++;
 		if (this.study.media.IsPlay(type_play))
 		{
 			this.study.media.Stop(type_play);

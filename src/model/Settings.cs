@@ -172,10 +172,9 @@ namespace Player.model
         /// </summary>
         public bool MODE_OVER_STOP
         {
-            // Cached like MODE_RUNNING, but the setter does not reset _MODE_OVER_STOP, so a new
-            // value stays unseen by this getter while the cached object is kept.
+            // Cached like MODE_RUNNING; the setter clears the cache too.
             get { _MODE_OVER_STOP = _MODE_OVER_STOP ?? getread(F_MODE_OVER_STOP, "true"); return _MODE_OVER_STOP; }
-            set { getsave(F_MODE_OVER_STOP, "true").SimpleSet(value); }
+            set { getsave(F_MODE_OVER_STOP, "true").SimpleSet(value); _MODE_OVER_STOP = null; }
         }
 
         /// <summary>

@@ -25,6 +25,8 @@ namespace Player.view
         TextBox tbText = new TextBox() { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
         ListView lvWords = new ListView() { Dock = DockStyle.Right, Width = 260, View = View.Details, FullRowSelect = true, HideSelection = false, ShowItemToolTips = true };
         ToolStrip toolStrip1 = new ToolStrip();
+        // One bold font for every bold item, made on first use.
+        Font bold_font;
 
         public PnlPhrase()
         {
@@ -57,7 +59,7 @@ namespace Player.view
                 var item = new ListViewItem(new[] { fword, status_text.GetValue(model.abc.hdf_fword_info[fword].status, "") });
                 item.Tag = fword;
                 item.ToolTipText = fword + model.abc.hda_word_tr.GetValue(fword, "");
-                if (model.abc.ForLearnFWord(fword)) item.Font = new Font(item.Font, FontStyle.Bold);
+                if (model.abc.ForLearnFWord(fword)) item.Font = bold_font = bold_font ?? new Font(item.Font, FontStyle.Bold);
                 lvWords.Items.Add(item);
                 item.Selected = selected.Contains(fword);
             });

@@ -58,6 +58,8 @@ namespace Player.view
             x_item.ToolTipText = name + this.model.abc.hda_word_tr.GetValue(name, "");
             return x_item;
         }
+        // One bold font for every bold item, made on first use.
+        Font bold_font;
         /// <summary>
         /// The text includes counts, so the bare word goes in Tag for GetItem to match. cnt_studies
         /// 3 and cnt_phrases 12 display as "word 3/12".
@@ -70,8 +72,8 @@ namespace Player.view
             if (bold)
             {
                 var temp_font = x_item.Font;
-                Font new_font = new Font(temp_font, FontStyle.Bold);
-                x_item.Font = new_font;
+                bold_font = bold_font ?? new Font(temp_font, FontStyle.Bold);
+                x_item.Font = bold_font;
             }
             return x_item;
         }

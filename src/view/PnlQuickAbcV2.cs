@@ -49,6 +49,8 @@ namespace Player.view
             x_item.ToolTipText = name + this.model.abc.hda_word_tr.GetValue(name, "");
             return x_item;
         }
+        // One bold font for every bold item, made on first use.
+        Font bold_font;
         /// <summary>
         /// Quick words come in already selected, because the selection in lvAll stands for
         /// hdf_qfword.
@@ -62,8 +64,8 @@ namespace Player.view
             if (bold)
             {
                 var temp_font = x_item.Font;
-                Font new_font = new Font(temp_font, FontStyle.Bold);
-                x_item.Font = new_font;
+                bold_font = bold_font ?? new Font(temp_font, FontStyle.Bold);
+                x_item.Font = bold_font;
             }
             return x_item;
         }
