@@ -154,6 +154,17 @@ namespace Player.Tests
             Assert.False(Env.Pump(() => media.IsPlay(FileType.TEXT), 1500));
             form.IHotKey(7);
             Assert.True(Env.Pump(() => media.IsPlay(FileType.TEXT)));
+
+            // Held, stopped and started again: the next hotkey 7 finds no hold to end, so one
+            // cycle plays and the one after holds it.
+            form.IHotKey(7);
+            Env.Pump(() => false, 1500);
+            form.IHotKey(8);
+            form.IHotKey(8);
+            form.IHotKey(7);
+            form.IHotKey(7);
+            Env.Pump(() => false, 1500);
+            Assert.False(Env.Pump(() => media.IsPlay(FileType.TEXT), 1500));
         }
     }
 }

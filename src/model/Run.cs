@@ -15,6 +15,8 @@ public class Run
 	public bool running { get; private set; }
 	// Counts the stops, so that a cycle started before a stop ends even when playback runs again.
 	int stops;
+	// The cycle waits for resume; a stop ends the wait, so that a late resume starts no second cycle.
+	bool holding;
 	Model model;
 	public Player.types.IPopup popup;
 	public FileType type_play;
@@ -93,7 +95,7 @@ public class Run
 					}
 				}
 				// The popup can hold the cycle here; resume is what continues it afterwards.
-				if (!popup.IMayContinueCycle()) return;
+				if (!popup.IMayContinueCycle()) { this.holding = true; return; }
 				await Task.Delay(1000 * st.MODE_PAUSE_BEFORE_HIDE);
 				if (!this.running || stop_no != this.stops) return;
 				if (st.MODE_POPUP)
@@ -110,6 +112,8 @@ public class Run
 	public async Task resume()
 	{
 		int stop_no = this.stops;
+		if (!this.holding) return;
+		this.holding = false;
 		if (st.MODE_POPUP)
 		{
 			this.popup.ISetShown(false);
@@ -124,6 +128,7 @@ public class Run
 	{
 		this.running = false;
 		this.stops++;
+		this.holding = false;
 		if (this.study.media.IsPlay(type_play))
 		{
 			this.study.media.Stop(type_play);
