@@ -155,8 +155,8 @@ namespace Player.Tests
             form.IHotKey(7);
             Assert.True(Env.Pump(() => media.IsPlay(FileType.TEXT)));
 
-            // Held, stopped and started again: the next hotkey 7 finds no hold to end, so one
-            // cycle plays and the one after holds it.
+            // Held, stopped and started again: the stop ended the hold, so hotkey 7 holds the one
+            // cycle that plays.
             form.IHotKey(7);
             Env.Pump(() => false, 1500);
             form.IHotKey(8);

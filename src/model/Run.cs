@@ -16,7 +16,7 @@ public class Run
 	// Counts the stops, so that a cycle started before a stop ends even when playback runs again.
 	int stops;
 	// The cycle waits for resume; a stop ends the wait, so that a late resume starts no second cycle.
-	bool holding;
+	public bool holding { get; private set; }
 	Model model;
 	public Player.types.IPopup popup;
 	public FileType type_play;
@@ -112,7 +112,6 @@ public class Run
 	public async Task resume()
 	{
 		int stop_no = this.stops;
-		if (!this.holding) return;
 		this.holding = false;
 		if (st.MODE_POPUP)
 		{

@@ -22,9 +22,9 @@ namespace Player.view
         Rec rec;
         string abc = "";
         bool demo;
-        // The cursor is on the window; INext asked to hold after the phrase; the cycle waits for
-        // resume, and whether INext (not the cursor) holds it.
-        bool over, hold_next, held, held_next;
+        // The cursor is on the window; INext asked to hold after the phrase; whether INext (not the
+        // cursor) holds the cycle, which model.run.holding tells.
+        bool over, hold_next, held_next;
         Point drag_offset;
         bool dragging;
 
@@ -128,7 +128,7 @@ namespace Player.view
                 Top = y < area.Top + area.Height / 2 ? area.Bottom - Height : area.Top;
                 on = Bounds.Contains(x, y);
             }
-            if (over && !on && held && !held_next) Resume();
+            if (over && !on && model.run.holding && !held_next) Resume();
             over = on;
         }
 
@@ -136,13 +136,11 @@ namespace Player.view
         {
             held_next = hold_next;
             hold_next = false;
-            held = held_next || (st.MODE_OVER_STOP && over);
-            return !held;
+            return !(held_next || (st.MODE_OVER_STOP && over));
         }
 
         void Resume()
         {
-            held = false;
             var task = model.run.resume();
         }
 
@@ -150,12 +148,12 @@ namespace Player.view
         {
             if (rec == null) return;
             model.recsGlobal.CheckedChanged(rec, false);
-            if (held) Resume();
+            if (model.run.holding) Resume();
         }
 
         public void INext()
         {
-            if (held) Resume();
+            if (model.run.holding) Resume();
             else hold_next = true;
         }
 
