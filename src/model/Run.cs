@@ -68,7 +68,7 @@ public class Run
 				model.player.PlaySync();
 			}
 
-			for(int II=0; II<st.MODE_REPEAT; II++)
+			for(int i=0; i<st.MODE_REPEAT; i++)
 			{
 				if (st.MODE_POPUP)
 				{
@@ -85,7 +85,7 @@ public class Run
 						model.events.IRecPlayed(rec);
 						int len = rec.mark[type_play].Len;
 						// The mark length is taken to be in units of 100 ms.
-						len = (int)(len * 100);
+						len = len * 100;
 						await Task.Delay(len);
 						// The running flag and the stop count are checked after every await so
 						// that stop takes effect at the next delay.
