@@ -133,7 +133,6 @@ public class RecsGlobal
 		Enumerable.Range(item.min, item.max - item.min + 1)
 			.ToList()
 			.ForEach(x => this.CheckedChanged(x, true));
-		return;
 	}
 
 
@@ -151,11 +150,11 @@ public class RecsGlobal
 
 		// The number of chunks is rounded from the first study's record count; the last range
 		// always runs to max_gid. With 105 records and period 50 that gives 1-50 and 51-105.
-		for (i = 0; i < (Math.Round((float)Model.model.study.recs.list.Count / (float)period)) - 1; i++)
+		for (i = 0; i < (Math.Round((float)Model.model.study.recs.list.Count / period)) - 1; i++)
 		{
 			x1 = i * period + 1;
-			int x2_sour = (i + 1) * period;
-			ret.Add(new Player.types.ItemSel(x1, x2_sour));
+			x2 = (i + 1) * period;
+			ret.Add(new Player.types.ItemSel(x1, x2));
 		}
 		x1 = i * period + 1;
 		ret.Add(new Player.types.ItemSel(x1, max_gid));

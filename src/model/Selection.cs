@@ -42,8 +42,6 @@ public class Selection
 
 		// The returned string is discarded; saving it is up to the caller.
 		this.ToBase();
-
-		return;
 	}
 
 	public void Clear()
@@ -90,7 +88,7 @@ public class Selection
 
 	public string ToBase()
 	{
-		return string.Join(",", sel).ToString() + ",-";
+		return string.Join(",", sel) + ",-";
 	}
 	#endregion
 
