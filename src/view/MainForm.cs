@@ -133,8 +133,7 @@ namespace Player.view
         public override System.Type FindType(string name)
         {
             // Type.GetType without an assembly name only finds types in this assembly or mscorlib.
-            System.Type tp = System.Type.GetType(name);
-            return tp;
+            return System.Type.GetType(name);
         }
 
         private void smiMode_Click(object sender, EventArgs e)

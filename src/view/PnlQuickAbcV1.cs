@@ -71,8 +71,7 @@ namespace Player.view
             x_item.Tag = name;
             if (bold)
             {
-                var temp_font = x_item.Font;
-                bold_font = bold_font ?? new Font(temp_font, FontStyle.Bold);
+                bold_font = bold_font ?? new Font(x_item.Font, FontStyle.Bold);
                 x_item.Font = bold_font;
             }
             return x_item;
@@ -132,13 +131,11 @@ namespace Player.view
         /// </summary>
         ListViewItem GetItem(ListView lv, string fword)
         {
-            ListViewItem item = null;
             for (int i = 0; i < lv.Items.Count; i++)
             {
                 if ((string)lv.Items[i].Tag == fword)
                 {
-                    item = lv.Items[i];
-                    return item;
+                    return lv.Items[i];
                 }
             }
             return null;

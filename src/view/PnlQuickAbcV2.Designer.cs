@@ -42,7 +42,7 @@ namespace Player.view
             this.smiAll.Name = "smiAll";
             this.smiAll.Size = new System.Drawing.Size(65, 22);
             this.smiAll.Text = "Все слова";
-            this.smiAll.Click += new System.EventHandler(this.smiUnknown_Click);
+            this.smiAll.Click += new System.EventHandler(this.smiAll_Click);
             // 
             // lvAll
             // 

@@ -63,8 +63,7 @@ namespace Player.view
             x_item.Selected = selected;
             if (bold)
             {
-                var temp_font = x_item.Font;
-                bold_font = bold_font ?? new Font(temp_font, FontStyle.Bold);
+                bold_font = bold_font ?? new Font(x_item.Font, FontStyle.Bold);
                 x_item.Font = bold_font;
             }
             return x_item;
@@ -114,13 +113,11 @@ namespace Player.view
         /// </summary>
         ListViewItem GetItem(ListView lv, string fword)
         {
-            ListViewItem item = null;
             for (int i = 0; i < lvAll.Items.Count; i++)
             {
                 if ((string)lvAll.Items[i].Tag == fword)
                 {
-                    item = lvAll.Items[i];
-                    return item;
+                    return lvAll.Items[i];
                 }
             }
             return null;
@@ -129,7 +126,7 @@ namespace Player.view
         /// <summary>
         /// CheckOnClick flips smiAll.Checked before Click is raised, so Fill sees the new state.
         /// </summary>
-        private void smiUnknown_Click(object sender, EventArgs e)
+        private void smiAll_Click(object sender, EventArgs e)
         {
             Fill();
         }
