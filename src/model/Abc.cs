@@ -64,7 +64,7 @@ public class Abc : Lib.model.Abc
 			.ForEach(study => {
 				// Each study counts its base forms here, and the counting loop below depends on
 				// that.
-				study.ParseFWords((hda_word_fword));
+				study.ParseFWords(hda_word_fword);
 				});
 		SplashScreen.Progress1("Загрузка своего словаря, загрузка", true);
 		hda_word_fword.Values.Distinct()
@@ -185,7 +185,7 @@ public class Abc : Lib.model.Abc
 		// Memory, database and listeners are updated in that order, so handlers already see the
 		// new status.
 		hdf_fword_info[fword].status = status;
-		Player.model.db.CMyAbc.Add(model.userDb.MyAbc, fword, status);
+		CMyAbc.Add(model.userDb.MyAbc, fword, status);
 		model.userDb.SaveChanges();
 		model.events.IFWordStatus(fword, null);
 	}

@@ -63,7 +63,6 @@ namespace Player.view
             cbCycleStart.Tag = 8;
 
             hotKeys = model.hotKeys;
-            this.model = model;
 
             list = new List<LinkLabel>( ) { llStart,llShow,llExit,llPlay,llDelSel,llAgree,llNext,llCycleStart };
 
