@@ -39,28 +39,28 @@ namespace Player.view
             // Each LinkLabel's Tag holds its CheckBox, and each CheckBox's Tag holds the int
             // hotkey id. FromLL and FromCB cast on this, so a control without both tags throws.
             llStart.Tag = cbStart;
-            cbStart.Tag = 1;
+            cbStart.Tag = Const.START;
 
             llShow.Tag = cbShow;
-            cbShow.Tag = 2;
+            cbShow.Tag = Const.SHOW;
 
             llExit.Tag = cbExit;
-            cbExit.Tag = 3;
+            cbExit.Tag = Const.EXIT;
 
             llPlay.Tag = cbPlay;
-            cbPlay.Tag = 4;
+            cbPlay.Tag = Const.PLAY;
 
             llDelSel.Tag = cbDelSel;
-            cbDelSel.Tag = 5;
+            cbDelSel.Tag = Const.DEL_SEL;
 
             llAgree.Tag = cbAgree;
-            cbAgree.Tag = 6;
+            cbAgree.Tag = Const.AGREE;
 
             llNext.Tag = cbNext;
-            cbNext.Tag = 7;
+            cbNext.Tag = Const.NEXT;
 
             llCycleStart.Tag = cbCycleStart;
-            cbCycleStart.Tag = 8;
+            cbCycleStart.Tag = Const.CYCLE_START;
 
             hotKeys = model.hotKeys;
 

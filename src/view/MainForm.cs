@@ -224,24 +224,24 @@ namespace Player.view
         {
             switch(id)
             {
-                case 2: // Показать/Скрыть
+                case Const.SHOW: // Показать/Скрыть
                     notifyIcon1_Click(null, null);
                 break;
-                case 3: // Закрыть
+                case Const.EXIT: // Закрыть
                     // Turns off the exit splash so the hotkey closes at once.
                     SplashScreenOnExt = false;
                     Exit();
                 break;
-                case 5:
+                case Const.DEL_SEL:
                     popup.IDelRec();
                 break;
-                case 7:
+                case Const.NEXT:
                     popup.INext();
                 break;
-                case 8: // Start/Stop
+                case Const.CYCLE_START: // Start/Stop
                     sbtnPower_Click(null, null);
                 break;
-                case 4: // Play
+                case Const.PLAY: // Play
                     popup.IPlay();
                 break;
             }
